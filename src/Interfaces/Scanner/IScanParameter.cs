@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.Scanner
+{
+    /// <summary>
+    /// The parameter of a scan, created by the scanner's driver.
+    /// </summary>
+    public interface IScanParameter
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.Scanner
+{
+    /// <summary>
+    /// The limit of a scan.
+    /// </summary>
+    public class ScanLimit
+    {
+    }
+}
