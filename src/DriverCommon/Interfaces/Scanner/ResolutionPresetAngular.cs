@@ -11,9 +11,9 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Scanner
     /// </summary>
     public class ResolutionPresetAngular : ResolutionAngular, IResolutionPreset
     {
-        private IEnumerable<PresetType> _suppportedPresets;
+        private IEnumerable<PresetType> _supportedPresets;
 
-        private IEnumerable<int> _suppportedSubLevel;
+        private IEnumerable<int> _supportedSubLevel;
         
         private PresetType _presetType;
 
@@ -21,10 +21,10 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Scanner
 
         private int _subLevel;
 
-        public ResolutionPresetAngular(PresetType presetType, IEnumerable<PresetType> suppportedPresets, Func<PresetType, SphericalAngles[]> getPresetAngular)
+        public ResolutionPresetAngular(PresetType presetType, IEnumerable<PresetType> supportedPresets, Func<PresetType, SphericalAngles[]> getPresetAngular)
         {
-            _suppportedPresets = suppportedPresets;
-            _suppportedSubLevel = new List<int> {1}; // Max resolution is sub-level 1
+            _supportedPresets = supportedPresets;
+            _supportedSubLevel = new List<int> {1}; // Max resolution is sub-level 1
             _subLevel = 1; // Default is full resolution
             _getPresetAngular = getPresetAngular;
             PresetType = presetType;
@@ -40,7 +40,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Scanner
         #region --------------- IResolutionPreset ---------------
 
         /// <see cref="IResolutionPreset"/>
-        public IEnumerable<PresetType> ListSupportedPresetTypes => _suppportedPresets;
+        public IEnumerable<PresetType> ListSupportedPresetTypes => _supportedPresets;
 
         /// <see cref="IResolutionPreset"/>
         public PresetType PresetType
@@ -57,7 +57,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Scanner
         }
 
         /// <see cref="IResolutionPreset"/>
-        public IEnumerable<int> ListSupportedSubLevel => _suppportedSubLevel;
+        public IEnumerable<int> ListSupportedSubLevel => _supportedSubLevel;
 
         /// <see cref="IResolutionPreset"/>
         public int SubLevel
