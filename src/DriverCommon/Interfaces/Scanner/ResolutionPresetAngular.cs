@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using Brimeto.Ssi.Interfaces.Scanner;
-using SphericalAngles = Brimeto.Ssi.SphericalAngles;
 
 namespace Brimeto.Ssi.DriverCommon.Interfaces.Scanner
 {

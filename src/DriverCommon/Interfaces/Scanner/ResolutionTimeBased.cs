@@ -1,6 +1,5 @@
 using System;
 using Brimeto.Ssi.Interfaces.Scanner;
-using TimeSpan = System.TimeSpan;
 
 namespace Brimeto.Ssi.DriverCommon.Interfaces.Scanner
 {
